@@ -32,10 +32,11 @@ public class DBManager
     {
         command.CommandType = type;
         command.CommandText = text;
-        command.Parameters.AddRange(parameters);
+        command.Parameters.Clear();
+        if (parameters != null) command.Parameters.AddRange(parameters);
         DataSet ds = new DataSet();
-        new MySqlDataAdapter(command).Fill(ds);
-        command.Connection.Close();
+        try { new MySqlDataAdapter(command).Fill(ds); }
+        finally { command.Connection.Close(); }
         return ds;
     }
 }
